@@ -1,0 +1,15 @@
+using System.Windows.Controls;
+
+namespace TorreNor.BimTreeCore.UI.ParametersSelection
+{
+    public partial class OrderItemsControlView
+    {
+        /// <summary>
+        /// Only loads the XAML; this control defines no handlers of its own.
+        /// </summary>
+        public OrderItemsControlView()
+        {
+            InitializeComponent();
+        }
+    }
+}

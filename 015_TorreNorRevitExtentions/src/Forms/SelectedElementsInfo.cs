@@ -1,0 +1,81 @@
+using Autodesk.Revit.DB;
+
+namespace TorreNor.Revit.Extentions.Forms
+{
+    /// <summary>
+    /// Plain mutable holder: every value can be reassigned after construction, and none is checked.
+    /// </summary>
+    public class SelectedElementsInfo
+    {
+        ElementId _id;
+
+        XYZ _insertionPoint;
+
+        Element _host;
+
+        XYZ _facingOrientation;
+
+        XYZ _handOrientation;
+
+        double _rotation;
+        public XYZ HandOrientation
+        {
+            get { return _handOrientation; }
+            set { _handOrientation = value; }
+        }
+
+        public XYZ FacingOrientation
+        {
+            get { return _facingOrientation; }
+            set { _facingOrientation = value; }
+        }
+
+        public double Rotation
+        {
+            get { return _rotation; }
+            set { _rotation = value; }
+        }
+        public Element Host
+        {
+            get { return _host; }
+            set { _host = value; }
+        }
+
+        /// <summary>
+        /// This form leaves FacingOrientation and HandOrientation null and Rotation at zero, so a
+        /// zero rotation here does not mean a recorded one.
+        /// </summary>
+        public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Element host)
+        {
+            _id = id;
+            _insertionPoint = insertionPoint;
+            _host = host;
+        }
+
+        /// <summary>
+        /// Rotation comes between facing and hand here, unlike the field order.
+        /// </summary>
+        public SelectedElementsInfo(ElementId id, XYZ insertionPoint, Element host, 
+            XYZ facing, double rotation, XYZ handOrientation)
+        {
+            _id = id;
+            _insertionPoint = insertionPoint;
+            _host = host;
+            _facingOrientation = facing;
+            _rotation = rotation;
+            _handOrientation = handOrientation;
+
+        }
+        public XYZ InsertionPoint
+        {
+            get { return _insertionPoint; }
+            set { _insertionPoint = value; }
+        }
+
+        public ElementId Id
+        {
+            get { return _id; }
+            set { _id = value; }
+        }
+    }
+}
