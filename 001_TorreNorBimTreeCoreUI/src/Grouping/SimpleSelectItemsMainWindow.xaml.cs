@@ -17,6 +17,7 @@ namespace TorreNor.BimTreeCore.UI.Grouping
 
 		private void MainView_Loaded(object sender, RoutedEventArgs e)
 		{
+			((ViewModelBase)DataContext).Close += CloseView;
 			((ViewModelBase)DataContext).ViewLoaded();
 			// Detached so ViewLoaded runs only on the first Loaded event.
 			Loaded -= MainView_Loaded;

@@ -1,6 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
-using Tallenex.Mui;
+using Localization = Ac.Mui.Localization;
 
 namespace TorreNor.CommonControls.UI.Ordering
 {

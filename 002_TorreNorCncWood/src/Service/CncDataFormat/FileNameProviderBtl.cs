@@ -1,5 +1,4 @@
 using Autodesk.Revit.DB;
-using TorreNor.CncUtils.Model.FileNamimg.FileNamimg;
 using TorreNor.CncUtils.Model.FileNamimg.Providers;
 
 namespace TorreNor.CncWood.Service.CncDataFormat

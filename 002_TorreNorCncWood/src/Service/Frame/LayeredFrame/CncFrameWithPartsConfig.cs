@@ -4,7 +4,6 @@ using TorreNor.CompoundStructureExtensions;
 using TorreNor.CompoundStructureExtensions.Classes;
 using TorreNor.CncWood.ExporterConfiguration;
 using System.Collections.Generic;
-using Ac.Revit.Api;
 using Autodesk.Revit.DB;
 using Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes;
 

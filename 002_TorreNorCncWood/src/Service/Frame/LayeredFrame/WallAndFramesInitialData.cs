@@ -3,7 +3,6 @@ using TorreNor.Revit.FramingExtensions4D.Classes.Selection;
 using TorreNor.CompoundStructureExtensions;
 using TorreNor.CompoundStructureExtensions.Classes;
 using System.Collections.Generic;
-using Ac.Revit.Api;
 using Autodesk.Revit.DB;
 using Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes;
 

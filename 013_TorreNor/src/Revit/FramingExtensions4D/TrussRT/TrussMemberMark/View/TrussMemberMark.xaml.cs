@@ -1,7 +1,5 @@
 using System.Windows;
 using System.Windows.Controls;
-using TorreNor.CncUtils.UI.View;
-using TorreNor.Utilities.MBoxUtilities;
 
 namespace TorreNor.Revit.FramingExtensions4D.TrussRT.TrussMemberMark.View;
 

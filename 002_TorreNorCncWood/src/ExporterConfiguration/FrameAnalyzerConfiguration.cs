@@ -1,0 +1,5 @@
+namespace TorreNor.CncWood.ExporterConfiguration;
+
+public class FrameAnalyzerConfiguration
+{
+}

@@ -1,0 +1,6 @@
+namespace TorreNor.CncWood.Service.CncDataFormat
+{
+    public class LayeredHostM
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ac.Revit.Framing4D.UI.ViewModels.FrameHostTypes
+{
+    public class HostObjectAttrbutesAndLayerInfo
+    {
+    }
+}

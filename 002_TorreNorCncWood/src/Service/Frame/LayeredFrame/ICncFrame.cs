@@ -1,0 +1,6 @@
+namespace TorreNor.CncWood.Service.Frame.LayeredFrame
+{
+    public interface ICncFrame
+    {
+    }
+}

@@ -1,0 +1,16 @@
+using Autodesk.Revit.DB;
+
+namespace TorreNor.ElementExtentions
+{
+    namespace StorageClasses
+    {
+        /// <summary>
+        /// One inserted element and the element it was inserted for.
+        /// </summary>
+        public class InsertedElementDataItem
+        {
+            public Element RelatedElement;
+            public Element InsertedElement;
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace TorreNor.ElementExtentions.StorageClasses.CNC.DataClasses
+{
+    public class CncCommand
+    {
+    }
+}

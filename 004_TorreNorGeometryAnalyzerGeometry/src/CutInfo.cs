@@ -1,0 +1,6 @@
+namespace TorreNor.GeometryAnalyzer.Models
+{
+    public class CutInfo
+    {
+    }
+}

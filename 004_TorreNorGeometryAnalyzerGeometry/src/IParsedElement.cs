@@ -1,0 +1,6 @@
+namespace TorreNor.GeometryAnalyzer.GeometryParsers.BeamParsers.Interfaces
+{
+    public interface IParsedElement
+    {
+    }
+}

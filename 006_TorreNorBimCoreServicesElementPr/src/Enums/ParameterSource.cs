@@ -1,0 +1,9 @@
+namespace TorreNor.BimCore.Enums;
+
+/// <summary>
+/// Where a parameter comes from.
+/// </summary>
+public enum ParameterSource
+{
+    SystemParameter
+}

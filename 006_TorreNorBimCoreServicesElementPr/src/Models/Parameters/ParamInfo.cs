@@ -1,0 +1,26 @@
+using Autodesk.Revit.DB;
+using TorreNor.BimCore.Enums;
+
+namespace TorreNor.BimCore.Models.Parameters;
+
+/// <summary>
+/// A parameter entry in a list, known by its uid.
+/// </summary>
+public class ParamInfo
+{
+    public ParamInfo()
+    {
+    }
+
+    public ParamInfo(string uid, string name)
+    {
+        Uid = uid;
+        Name = name;
+    }
+
+    public string Uid { get; set; }
+    public string Name { get; set; }
+    public ParameterSource Source { get; set; }
+    public StorageType ParamStorageType { get; set; }
+    public bool IsReadOnly { get; set; }
+}

@@ -1,0 +1,6 @@
+namespace TorreNor.Wpf.Styles
+{
+    public interface IThemeResources
+    {
+    }
+}

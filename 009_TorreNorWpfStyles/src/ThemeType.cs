@@ -1,0 +1,8 @@
+namespace TorreNor.Wpf.Styles
+{
+    public enum ThemeType
+    {
+        Light,
+        Dark
+    }
+}

@@ -1,0 +1,66 @@
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Runtime.CompilerServices;
+using System.Windows.Forms;
+
+namespace Ac.Mui;
+
+/// <summary>
+/// Looks strings up in an assembly's embedded string resources, in the language set in Language.
+/// </summary>
+public static class Localization
+{
+    /// <summary>
+    /// Two-letter code of the language strings are shown in; by default the current UI culture's.
+    /// </summary>
+    public static string Language { get; set; } = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
+
+    /// <summary>
+    /// The string stored under code for Language in the assembly's string resources, else
+    /// defaultValue. The last three arguments are taken for the callers' signature: they pass
+    /// null, false and false, which change nothing.
+    /// </summary>
+    public static string GetString(Assembly assembly, string code, string defaultValue,
+        object? options = null, bool option1 = false, bool option2 = false)
+    {
+        var culture = CultureInfo.GetCultureInfo(Language);
+        foreach (var name in assembly.GetManifestResourceNames().Where(n => n.EndsWith(".resources")))
+        {
+            var value = new ResourceManager(name.Substring(0, name.Length - ".resources".Length), assembly)
+                .GetString(code, culture);
+            if (value != null) return value;
+        }
+        return defaultValue;
+    }
+
+    /// <summary>
+    /// The same lookup in the calling code's assembly.
+    /// </summary>
+    [MethodImpl(MethodImplOptions.NoInlining)]
+    public static string GetString(string code, string defaultValue)
+        => GetString(Assembly.GetCallingAssembly(), code, defaultValue);
+
+    /// <summary>
+    /// Sets the text of the container, when it has text, and of each visible child control,
+    /// recursively, to the string stored under the control's name in the container's assembly; a
+    /// control without a string keeps its text.
+    /// </summary>
+    public static void SetControlsText(Control container)
+    {
+        var assembly = container.GetType().Assembly;
+        if (container.Text.Length > 0) container.Text = GetString(assembly, container.Name, container.Text);
+        SetChildrenText(container, assembly);
+    }
+
+    private static void SetChildrenText(Control parent, Assembly assembly)
+    {
+        foreach (Control child in parent.Controls)
+        {
+            if (!child.Visible) continue;
+            child.Text = GetString(assembly, child.Name, child.Text);
+            SetChildrenText(child, assembly);
+        }
+    }
+}

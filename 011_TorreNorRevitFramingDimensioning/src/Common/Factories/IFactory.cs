@@ -1,0 +1,6 @@
+namespace TorreNor.Revit.FramingDimensioning.Common.Factories;
+
+public interface IFactory<T, TArg>
+{
+    T Create(TArg arg);
+}

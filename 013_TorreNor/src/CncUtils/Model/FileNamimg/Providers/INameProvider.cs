@@ -1,0 +1,6 @@
+namespace TorreNor.CncUtils.Model.FileNamimg.Providers;
+
+public interface INameProvider<T>
+{
+    string GetName(T item);
+}

@@ -1,0 +1,6 @@
+namespace TorreNor.CompoundStructureExtensions.Classes
+{
+    public class CompoundStructureLayerInfo
+    {
+    }
+}

@@ -1,0 +1,5 @@
+namespace TorreNor.ElementUtils.StorageClasses;
+
+public enum CNCElementType
+{
+}

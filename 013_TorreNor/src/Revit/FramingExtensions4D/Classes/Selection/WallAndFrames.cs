@@ -1,0 +1,6 @@
+namespace TorreNor.Revit.FramingExtensions4D.Classes.Selection
+{
+    public class WallAndFrames
+    {
+    }
+}

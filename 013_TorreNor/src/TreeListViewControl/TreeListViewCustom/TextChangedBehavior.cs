@@ -1,0 +1,9 @@
+namespace TorreNor.TreeListViewControl.TreeListViewCustom
+{
+    /// <summary>
+    /// Built by Preloader.Load so that its library loads at start-up.
+    /// </summary>
+    public class TextChangedBehavior
+    {
+    }
+}

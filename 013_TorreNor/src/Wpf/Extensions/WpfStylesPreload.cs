@@ -1,0 +1,9 @@
+namespace TorreNor.Wpf.Extensions
+{
+    /// <summary>
+    /// Built by Preloader.Load so that its library loads at start-up.
+    /// </summary>
+    public class WpfStylesPreload
+    {
+    }
+}
