@@ -15,7 +15,13 @@ public static class Localization
     /// <summary>
     /// Two-letter code of the language strings are shown in; by default the current UI culture's.
     /// </summary>
-    public static string Language { get; set; } = CultureInfo.CurrentUICulture.TwoLetterISOLanguageName;
+    public static string Language
+    {
+        get => _culture.TwoLetterISOLanguageName;
+        set => _culture = CultureInfo.GetCultureInfo(value);
+    }
+
+    private static CultureInfo _culture = CultureInfo.CurrentUICulture;
 
     /// <summary>
     /// The string stored under code for Language in the assembly's string resources, else
@@ -25,11 +31,10 @@ public static class Localization
     public static string GetString(Assembly assembly, string code, string defaultValue,
         object? options = null, bool option1 = false, bool option2 = false)
     {
-        var culture = CultureInfo.GetCultureInfo(Language);
         foreach (var name in assembly.GetManifestResourceNames().Where(n => n.EndsWith(".resources")))
         {
             var value = new ResourceManager(name.Substring(0, name.Length - ".resources".Length), assembly)
-                .GetString(code, culture);
+                .GetString(code, _culture);
             if (value != null) return value;
         }
         return defaultValue;
