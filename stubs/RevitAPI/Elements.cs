@@ -1,7 +1,6 @@
 // Stand-in of the Revit host's document and element API (Revit cannot run here): a document
 // holds the elements it is given; only the members this project calls.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 
@@ -25,11 +24,9 @@ namespace Autodesk.Revit.DB
         /// <summary>Stand-in only: the element joins the document it is built in.</summary>
         public Element(Document document)
         {
-            Document = document;
             Id = document.Add(this);
         }
 
-        public Document Document { get; }
         public ElementId Id { get; }
         public string UniqueId { get; set; } = Guid.NewGuid().ToString();
         public string Name { get; set; }
@@ -71,7 +68,7 @@ namespace Autodesk.Revit.DB
         public Element GetElement(ElementId id) => _elements.FirstOrDefault(e => e.Id.Equals(id));
     }
 
-    public class FilteredElementCollector : IEnumerable<Element>
+    public class FilteredElementCollector
     {
         private readonly IEnumerable<Element> _elements;
 
@@ -86,8 +83,6 @@ namespace Autodesk.Revit.DB
 
         public FilteredElementCollector OfClass(Type type) => new FilteredElementCollector(_elements.Where(type.IsInstanceOfType));
         public IList<Element> ToElements() => _elements.ToList();
-        public IEnumerator<Element> GetEnumerator() => _elements.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class View : Element
@@ -125,15 +120,13 @@ namespace Autodesk.Revit.DB
         }
     }
 
-    public class ReferenceArray : IEnumerable<Reference>
+    public class ReferenceArray
     {
         private readonly List<Reference> _references = new List<Reference>();
 
         public int Size => _references.Count;
         public Reference this[int index] => _references[index];
         public void Append(Reference reference) => _references.Add(reference);
-        public IEnumerator<Reference> GetEnumerator() => _references.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
     public class Dimension : Element
