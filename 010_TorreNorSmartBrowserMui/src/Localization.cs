@@ -1,3 +1,4 @@
+using System.Collections.Concurrent;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -31,14 +32,15 @@ public static class Localization
     public static string GetString(Assembly assembly, string code, string defaultValue,
         object? options = null, bool option1 = false, bool option2 = false)
     {
-        foreach (var name in assembly.GetManifestResourceNames().Where(n => n.EndsWith(".resources")))
-        {
-            var value = new ResourceManager(name.Substring(0, name.Length - ".resources".Length), assembly)
-                .GetString(code, _culture);
-            if (value != null) return value;
-        }
-        return defaultValue;
+        var managers = Managers.GetOrAdd(assembly, a => a.GetManifestResourceNames()
+            .Where(n => n.EndsWith(".resources"))
+            .Select(n => new ResourceManager(n.Substring(0, n.Length - ".resources".Length), a))
+            .ToArray());
+        return managers.Select(m => m.GetString(code, _culture)).FirstOrDefault(v => v != null) ?? defaultValue;
     }
+
+    // One resource manager per string table, kept so that its resource sets are read only once.
+    private static readonly ConcurrentDictionary<Assembly, ResourceManager[]> Managers = new();
 
     /// <summary>
     /// The same lookup in the calling code's assembly.
