@@ -63,13 +63,14 @@ public class IntersectionsFinderTests
     }
 
     [Fact]
-    public void CachedFinder_AsksTheSearcherOnce()
+    public void CachedFinder_KeepsTheFullAndTheLightCachesApart()
     {
         var finder = new CachedIntersectionFinder(new ElementHost(new Element(_doc)), new SDRule(), _searcher);
         var first = Find(finder);
         Beam(3, -1, 3, 1, new XYZ(2, 0, 0));
         Assert.Equal(first, Find(finder));
-        Assert.Equal(3, finder.FindIntersectingElementsLight().Count);
         Assert.Equal(1, _searcher.Calls);
+        Assert.Equal(4, finder.FindIntersectingElementsLight().Count);
+        Assert.Equal(2, _searcher.Calls);
     }
 }

@@ -47,7 +47,7 @@ namespace TorreNor.Revit.InsertExtensions.Model
         protected virtual IEnumerable<Tuple<Element, Transform, Line, XYZ, Line>> GetIntesectingElements(Line intersectionLine, List<Plane> elementPlanes, List<XYZ> intersectionSearchDirections)
         {
             var parallel = new ParallelVectorEqualityComparer();
-            foreach (var found in GetIntersectingElementsLight())
+            foreach (var found in _elementSearcher.FindElementsAround(_elementHost, _rule))
             {
                 if ((found.Item1.Location as LocationCurve)?.Curve.CreateTransformed(found.Item2) is not Line line) continue;
                 if (intersectionSearchDirections.Count > 0 && !intersectionSearchDirections.Any(d => parallel.Equals(d, line.Direction))) continue;
