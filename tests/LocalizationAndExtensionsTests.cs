@@ -27,6 +27,12 @@ public class LocalizationAndExtensionsTests
     {
         Assert.Equal("Default", SmartBrowserMui.GetString("noSuchCode", "Default"));
 
+        using var unshown = new MainForm { Name = "MainForm", Text = "Main" };
+        var unshownTitle = new Label { Name = "labelTitle", Text = "Title" };
+        unshown.Controls.Add(unshownTitle);
+        SmartBrowserMui.SetControlsText(unshown);
+        Assert.Equal(("Hauptfenster", "Titel"), (unshown.Text, unshownTitle.Text));
+
         using var form = new MainForm { Name = "MainForm", Text = "Main" };
         var title = new Label { Name = "labelTitle", Text = "Title" };
         var plain = new Label { Name = "labelPlain", Text = "Plain" };

@@ -52,7 +52,8 @@ public static class Localization
     /// <summary>
     /// Sets the text of the container, when it has text, and of each visible child control,
     /// recursively, to the string stored under the control's name in the container's assembly; a
-    /// control without a string keeps its text.
+    /// control without a string keeps its text. A child's Visible reads false while its parent is not
+    /// shown, as in a form's constructor, so there no child is skipped.
     /// </summary>
     public static void SetControlsText(Control container)
     {
@@ -65,7 +66,7 @@ public static class Localization
     {
         foreach (Control child in parent.Controls)
         {
-            if (!child.Visible) continue;
+            if (!child.Visible && parent.Visible) continue;
             child.Text = GetString(assembly, child.Name, child.Text);
             SetChildrenText(child, assembly);
         }
